@@ -384,8 +384,12 @@ namespace SolreNex
             try
             {
                 // Opening a file path goes through the shell, so the file opens in whatever
-                // handles .html files.
-                Process.Start(strHTMLFile);
+                // handles .html files. Mono's shell hands no document on, so on Unix it goes to
+                // xdg-open, by its real path.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + Path.Combine(strFolderPath, "Result.html") + "\"");
+                else
+                    Process.Start(strHTMLFile);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,1 @@
+CREATE TABLE CustomizedPassages (srno INTEGER PRIMARY KEY, passages TEXT NOT NULL, IsMarathi TEXT NOT NULL DEFAULT 'N');
