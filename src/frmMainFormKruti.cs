@@ -128,9 +128,9 @@ namespace SolreNex
                 return;
             typingClock.Stop();
 
-            char[] space = { ' ', '\t', '\r', '\n' };
-            string[] source = txtPassage.Text.Split(space, StringSplitOptions.RemoveEmptyEntries);
-            string[] typed = txtTyping.Text.Split(space, StringSplitOptions.RemoveEmptyEntries);
+            // Words are split on white space and compared exactly.
+            string[] source = txtPassage.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            string[] typed = txtTyping.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
             var wrong = new List<string>();
             var missed = new List<string>();
             var added = new List<string>();

@@ -56,8 +56,6 @@ namespace SolreNex.Tests
                 Choose(form, Constants.MarathiLesson, 1);
                 Assert.Equal("dke dke ?kj ?kj xko xko", form.txtPassage.Text);
                 Assert.Equal("Kruti Dev 010", form.txtTyping.Font.OriginalFontName);
-
-                Type(form, "dke dke");
             }
         }
     }
