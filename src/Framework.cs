@@ -48,49 +48,58 @@ namespace SolreNex
 			{
 				conn = new SQLiteConnection(filedb);
 			}
-			conn.Open();
-			SQLiteDataAdapter da = new SQLiteDataAdapter(query, conn);
-			if (itemno > 0)
-				da.SelectCommand.Parameters.AddWithValue("@srno", itemno);
-			da.Fill(ds);
-			conn.Close();
+			using (conn)
+			using (SQLiteDataAdapter da = new SQLiteDataAdapter(query, conn))
+			{
+				conn.Open();
+				if (itemno > 0)
+					da.SelectCommand.Parameters.AddWithValue("@srno", itemno);
+				da.Fill(ds);
+				conn.Close();
+			}
 			return ds.Tables[0];
 		}
 
 		public void UpdateSingleRow(int srno, string passaage, bool IsMarathi, bool isNew = false)
 		{
-			SQLiteConnection conn = new SQLiteConnection(customfiledb);
-			conn.Open();
-			string mar = "N";
-			if (IsMarathi)
-				mar = "Y";
-			string query = "";
-			if (isNew)
-				query = "INSERT INTO CustomizedPassages (srno, passages, IsMarathi) VALUES ((SELECT ifnull(max(srno)+1, 1) FROM CustomizedPassages),"
-				+ "@passage, @mar);";
-			else
-				query = "UPDATE CustomizedPassages SET passages = @passage, IsMarathi = @mar  WHERE srno = @srno;";
-			SQLiteCommand cmd = new SQLiteCommand(query, conn);
-			cmd.Parameters.AddWithValue("@passage", passaage);
-			cmd.Parameters.AddWithValue("@mar", mar);
-			// Inserts bind no @srno because the INSERT text has no such placeholder.
-			if (!isNew)
-				cmd.Parameters.AddWithValue("@srno", srno);
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			using (SQLiteConnection conn = new SQLiteConnection(customfiledb))
+			{
+				conn.Open();
+				string mar = "N";
+				if (IsMarathi)
+					mar = "Y";
+				string query = "";
+				if (isNew)
+					query = "INSERT INTO CustomizedPassages (srno, passages, IsMarathi) VALUES ((SELECT ifnull(max(srno)+1, 1) FROM CustomizedPassages),"
+					+ "@passage, @mar);";
+				else
+					query = "UPDATE CustomizedPassages SET passages = @passage, IsMarathi = @mar  WHERE srno = @srno;";
+				using (SQLiteCommand cmd = new SQLiteCommand(query, conn))
+				{
+					cmd.Parameters.AddWithValue("@passage", passaage);
+					cmd.Parameters.AddWithValue("@mar", mar);
+					// Inserts bind no @srno because the INSERT text has no such placeholder.
+					if (!isNew)
+						cmd.Parameters.AddWithValue("@srno", srno);
+					cmd.ExecuteNonQuery();
+				}
+				conn.Close();
+			}
 
 		}
 
 
 		public void DeleteSingleRow(int srno)
 		{
-			SQLiteConnection conn = new SQLiteConnection(customfiledb);
-			conn.Open();
 			string query = "DELETE FROM CustomizedPassages WHERE srno = @srno;";
-			SQLiteCommand cmd = new SQLiteCommand(query, conn);
-			cmd.Parameters.AddWithValue("@srno", srno);
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			using (SQLiteConnection conn = new SQLiteConnection(customfiledb))
+			using (SQLiteCommand cmd = new SQLiteCommand(query, conn))
+			{
+				conn.Open();
+				cmd.Parameters.AddWithValue("@srno", srno);
+				cmd.ExecuteNonQuery();
+				conn.Close();
+			}
 		}
 
 
