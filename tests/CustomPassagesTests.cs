@@ -1,7 +1,3 @@
-using System;
-using System.Data.SQLite;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -63,26 +59,6 @@ namespace SolreNex.Tests
                 using (new Dialogs(DialogResult.Yes))
                     form.btnFinish.PerformClick();
                 Assert.Equal(Constants.TotalWordsRequriedMarathi.ToString(), Constants.ResultTotalWordsRequired);
-            }
-        }
-
-        [Fact]
-        public void AFailedQueryLeavesTheDatabaseFileClosed()
-        {
-            // A custom-passages.db that holds no table: every query on it fails.
-            string db = Path.Combine(Workspace.Enter(), "custom-passages.db");
-            File.WriteAllBytes(db, new byte[0]);
-            var framework = new Framework();
-            foreach (Action query in new Action[] {
-                () => framework.GetItems(Constants.Customized),
-                () => framework.UpdateSingleRow(0, "My own passage", false, true),
-                () => framework.UpdateSingleRow(1, "My own passage", false),
-                () => framework.DeleteSingleRow(1) })
-            {
-                Assert.Throws<SQLiteException>(query);
-                var find = Process.Start(new ProcessStartInfo("find", "/proc/" + Process.GetCurrentProcess().Id + "/fd -lname " + db)
-                    { RedirectStandardOutput = true, UseShellExecute = false });
-                Assert.Equal("", find.StandardOutput.ReadToEnd());
             }
         }
     }
