@@ -168,7 +168,7 @@ namespace SolreNex
                                                             + DGViewCalculation.ColumnHeadersHeight;
 
             // Exact, case-sensitive match. Any other status, including null, shows Fail.
-            if (Constants.ResultStatus == "Pass")
+            if (Constants.ResultStatus == Constants.ResultPass)
             {
                 lblFail.Visible = false;
                 lblPass.Visible = true;
@@ -306,9 +306,9 @@ namespace SolreNex
             {
                 // A failure to create the folder is ignored here. In that case the file write
                 // below throws instead.
-                if (!Directory.Exists("Reports"))
+                if (!Directory.Exists(Constants.ResultReportDirectory))
                 {
-                    Directory.CreateDirectory("Reports");
+                    Directory.CreateDirectory(Constants.ResultReportDirectory);
                 }
             }
             catch (Exception)
@@ -321,7 +321,7 @@ namespace SolreNex
             // Closes the span and bold that both opening styles start.
             string strStyleEnd = "</b></span>";
 
-            if (Constants.ResultStatus == "Pass")
+            if (Constants.ResultStatus == Constants.ResultPass)
             {
                 strStyleStart = "<span style=color:green><b>";
             }
@@ -331,7 +331,7 @@ namespace SolreNex
             }
 
             string strFolderPath = "";
-            strFolderPath = Path.Combine(Directory.GetCurrentDirectory(), "Reports");
+            strFolderPath = Path.Combine(Directory.GetCurrentDirectory(), Constants.ResultReportDirectory);
 
             string strHTMLFile = "";
             // The file name is fixed, so each save replaces the previous report.
