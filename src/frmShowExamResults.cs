@@ -61,9 +61,9 @@ namespace SolreNex
             string strResultText = "";
 
             string strHTMLText = "";
-            string strStyle = "";
+            string strBracketClose = "";
 
-            string strIntermediateResult = "";
+            string strBracketOpen = "";
 
             int iWrongWords = 0;
 
@@ -86,31 +86,31 @@ namespace SolreNex
             strResultText = strResultText + "Total Incorrect Words Typed: " + Constants.ResultTypedIncorrectWords + " \n";
             strHTMLText = strHTMLText + "Total Incorrect Words Typed: " + Constants.ResultTypedIncorrectWords + "<br />";
             strResultText = strResultText + "   Wrong Typed: " + iWrongWords.ToString() + " \n";
-            strIntermediateResult = " (";
-            strStyle = ")";
+            strBracketOpen = " (";
+            strBracketClose = ")";
             // Brackets go round the detail text only when the count is non-zero. At zero both are
             // cleared, but the detail text is still appended on its own.
             if (iWrongWords == 0)
             {
-                strIntermediateResult = strStyle = "";
+                strBracketOpen = strBracketClose = "";
             }
-            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Wrong Typed: " + iWrongWords.ToString() + strIntermediateResult + Constants.ResultTypedIncorrectWordsText + strStyle + "<br />";
+            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Wrong Typed: " + iWrongWords.ToString() + strBracketOpen + Constants.ResultTypedIncorrectWordsText + strBracketClose + "<br />";
             strResultText = strResultText + "   Missed Word(s): " + Constants.ResultTypedMissedWords + " \n";
-            strIntermediateResult = " (";
-            strStyle = ")";
+            strBracketOpen = " (";
+            strBracketClose = ")";
             if (int.Parse(Constants.ResultTypedMissedWords.Trim()) == 0)
             {
-                strIntermediateResult = strStyle = "";
+                strBracketOpen = strBracketClose = "";
             }
-            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Missed Word(s): " + Constants.ResultTypedMissedWords + strIntermediateResult + Constants.ResultTypedMissedWordsText + strStyle + "<br />";
+            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Missed Word(s): " + Constants.ResultTypedMissedWords + strBracketOpen + Constants.ResultTypedMissedWordsText + strBracketClose + "<br />";
             strResultText = strResultText + "   Added Word(s): " + Constants.ResultTypedAddedWords + " \n";
-            strIntermediateResult = " (";
-            strStyle = ")";
+            strBracketOpen = " (";
+            strBracketClose = ")";
             if (int.Parse(Constants.ResultTypedAddedWords.Trim()) == 0)
             {
-                strIntermediateResult = strStyle = "";
+                strBracketOpen = strBracketClose = "";
             }
-            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Added Word(s): " + Constants.ResultTypedAddedWords + strIntermediateResult + Constants.ResultTypedAddedWordsText + strStyle + "<br />";
+            strHTMLText = strHTMLText + "&nbsp;-&nbsp;Added Word(s): " + Constants.ResultTypedAddedWords + strBracketOpen + Constants.ResultTypedAddedWordsText + strBracketClose + "<br />";
             strResultText = strResultText + "Total Keystrokes Per Minute: " + Constants.ResultKeyStrokesPerMinute + " \n";
             strHTMLText = strHTMLText + "Total Keystrokes Per Minute: " + Constants.ResultKeyStrokesPerMinute + "<br />";
             strResultText = strResultText + "Words Per Minute: " + Constants.ResultWordsPerMinute + " \n\n";
